@@ -1,0 +1,108 @@
+using System;
+using System.Text;
+using System.IO;
+using System.Windows;
+using System.Windows.Forms;
+
+public class RollCallConfig
+{
+    public static int 最小值;
+    public static int 最大值;
+    public static int 总数 = 1;
+    public static int 多选数 = 1;
+    public static bool 单选判断 = true;
+    public static bool 多选判断 = false;
+    public static bool 人名文件判断 = false;
+    public static string 文件地址 = "";
+    public static bool 人名选项判断 = false;
+    public static void 加载方法()
+    {
+        try
+        {
+
+            if (File.Exists("xxx.txt"))
+            {
+                StreamReader reader = new StreamReader("xxx.txt", Encoding.UTF8);
+                string str_reader;
+                string all_str = "";
+                string[] splitCycle;
+                int shuzu = 0;
+                bool singular = false;
+                // The first line is the tip line. It is read here only to skip it, so values start
+                // on the second line.
+                str_reader = reader.ReadLine();
+                int lineCount = 0;
+                while (str_reader != null)
+                {
+                    str_reader = reader.ReadLine();
+                    // Lines are joined with no separator, so the trailing comma on each line keeps
+                    // one value apart from the next key.
+                    all_str = all_str + str_reader;
+                    // For the nine-line default file this ends at 8 * 2 = 16, one key and one
+                    // value for each line after the tip.
+                    shuzu = lineCount * 2;
+                    lineCount++;
+                }
+                // "最小值 1," splits into "最小值","1", so values sit at odd indexes.
+                splitCycle = all_str.Split(new string[] { " ", "," }, StringSplitOptions.RemoveEmptyEntries);
+
+                reader.Close();
+
+                for (int str_i = 0; str_i < shuzu; str_i++)
+                {
+                    if (splitCycle[str_i] != "")
+                    {
+                        singular = true;
+                    }
+                    else
+                    {
+                        singular = false;
+                    }
+                }
+
+                // An empty or one-line file leaves shuzu at 0, so the defaults are written.
+                if (singular)
+                {
+                    最小值 = int.Parse(splitCycle[1]);
+                    最大值 = int.Parse(splitCycle[3]);
+                    多选数 = int.Parse(splitCycle[5]);
+                    单选判断 = bool.Parse(splitCycle[7]);
+                    多选判断 = bool.Parse(splitCycle[9]);
+                    人名文件判断 = bool.Parse(splitCycle[11]);
+                    文件地址 = splitCycle[13];
+                    人名选项判断 = bool.Parse(splitCycle[15]);
+                }
+                else
+                {
+                    创建文件();
+                }
+            }
+            else
+            {
+                创建文件();
+            }
+        }
+        catch (Exception)
+        {
+            // A missing token or a bad value lands here and the file is rewritten with defaults.
+            System.Windows.Forms.MessageBox.Show("配置文件错误，如有修改请在程序中修改或填写正确的数值。", "错误", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            创建文件();
+        }
+    }
+
+    public static void 创建文件()
+    {
+        string WordTips = "温馨提示 本程序时尚代码不推荐乱改配置文件,\n" +
+                "最小值 1,\n" +
+                "最大值 1,\n" +
+                "多选数 1,\n" +
+                "单选判断 true,\n" +
+                "多选判断 false,\n" +
+                "人名文件判断 false,\n" +
+                "文件地址 false,\n" +
+                "人名选项判断 false,\n";
+        StreamWriter file = new StreamWriter("xxx.txt", false, Encoding.UTF8);
+        file.Write(WordTips);
+        file.Close();//最后写完了一定要close，不然无法写入
+    }
+}
