@@ -38,7 +38,7 @@ public class RollCallConfigTests
     [Theory]
     [InlineData(null)]
     [InlineData("温馨提示,\n")]
-    public void 缺少或空的文件写入默认值(string 内容)
+    public void 缺少或只有提示行的文件写入默认值(string 内容)
     {
         if (内容 != null) File.WriteAllText("xxx.txt", 内容);
         RollCallConfig.加载方法();
