@@ -35,16 +35,19 @@ public class RollCallConfig
                 while (str_reader != null)
                 {
                     str_reader = reader.ReadLine();
-                    // Lines are joined with no separator, so the trailing comma on each line keeps
-                    // one value apart from the next key.
-                    all_str = all_str + str_reader;
+                    // A blank line is skipped and not counted. Key and value part at the first space and
+                    // the trailing comma is dropped, so a value keeps its spaces and commas; each piece
+                    // ends with "\n", which no line holds.
+                    string str_line = (str_reader ?? "").Trim();
+                    if (str_line == "" && str_reader != null) continue;
+                    all_str = all_str + string.Join("\n", str_line.TrimEnd(',').Split(new char[] { ' ' }, 2)) + "\n";
                     // For the nine-line default file this ends at 8 * 2 = 16, one key and one
                     // value for each line after the tip.
                     shuzu = lineCount * 2;
                     lineCount++;
                 }
                 // "最小值 1," splits into "最小值","1", so values sit at odd indexes.
-                splitCycle = all_str.Split(new string[] { " ", "," }, StringSplitOptions.RemoveEmptyEntries);
+                splitCycle = all_str.Split(new string[] { "\n" }, StringSplitOptions.RemoveEmptyEntries);
 
                 reader.Close();
 
@@ -84,9 +87,11 @@ public class RollCallConfig
         }
         catch (Exception)
         {
-            // A missing token or a bad value lands here and the file is rewritten with defaults.
+            // A missing token or a bad value lands here; the file is rewritten with defaults and
+            // loaded again, so no value from the bad file is kept.
             System.Windows.Forms.MessageBox.Show("配置文件错误，如有修改请在程序中修改或填写正确的数值。", "错误", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             创建文件();
+            加载方法();
         }
     }
 

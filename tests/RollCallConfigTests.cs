@@ -28,9 +28,9 @@ public class RollCallConfigTests
     public void 加载方法读取各项()
     {
         File.WriteAllText("xxx.txt", "提示,\n最小值 3,\n最大值 40,\n多选数 5,\n单选判断 false,\n"
-            + "多选判断 true,\n人名文件判断 true,\n文件地址 names.txt,\n人名选项判断 true,\n", Encoding.UTF8);
+            + "多选判断 true,\n人名文件判断 true,\n文件地址 D:\\点名 名单\\a,b.txt,\n人名选项判断 true,\n\n", Encoding.UTF8);
         RollCallConfig.加载方法();
-        Assert.Equal(new object[] { 3, 40, 5, false, true, true, "names.txt", true },
+        Assert.Equal(new object[] { 3, 40, 5, false, true, true, "D:\\点名 名单\\a,b.txt", true },
             new object[] { RollCallConfig.最小值, RollCallConfig.最大值, RollCallConfig.多选数, RollCallConfig.单选判断,
                 RollCallConfig.多选判断, RollCallConfig.人名文件判断, RollCallConfig.文件地址, RollCallConfig.人名选项判断 });
     }
