@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using System.IO;
-using System.Windows;
 using System.Windows.Forms;
 
 public class RollCallConfig
@@ -89,7 +88,7 @@ public class RollCallConfig
         {
             // A missing token or a bad value lands here; the file is rewritten with defaults and
             // loaded again, so no value from the bad file is kept.
-            System.Windows.Forms.MessageBox.Show("配置文件错误，如有修改请在程序中修改或填写正确的数值。", "错误", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            MessageBox.Show("配置文件错误，如有修改请在程序中修改或填写正确的数值。", "错误", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             创建文件();
             加载方法();
         }
