@@ -24,9 +24,9 @@ public class RollCallConfig
                 StreamReader reader = new StreamReader("xxx.txt", Encoding.UTF8);
                 string str_reader;
                 string all_str = "";
-                string[] splitCycle;
-                int shuzu = 0;
-                bool singular = false;
+                string[] tokens;
+                int tokenCount = 0;
+                bool hasValues = false;
                 // The first line is the tip line. It is read here only to skip it, so values start
                 // on the second line.
                 str_reader = reader.ReadLine();
@@ -42,37 +42,37 @@ public class RollCallConfig
                     all_str = all_str + string.Join("\n", str_line.TrimEnd(',').Split(new char[] { ' ' }, 2)) + "\n";
                     // For the nine-line default file this ends at 8 * 2 = 16, one key and one
                     // value for each line after the tip.
-                    shuzu = lineCount * 2;
+                    tokenCount = lineCount * 2;
                     lineCount++;
                 }
                 // "最小值 1," splits into "最小值","1", so values sit at odd indexes.
-                splitCycle = all_str.Split(new string[] { "\n" }, StringSplitOptions.RemoveEmptyEntries);
+                tokens = all_str.Split(new string[] { "\n" }, StringSplitOptions.RemoveEmptyEntries);
 
                 reader.Close();
 
-                for (int str_i = 0; str_i < shuzu; str_i++)
+                for (int str_i = 0; str_i < tokenCount; str_i++)
                 {
-                    if (splitCycle[str_i] != "")
+                    if (tokens[str_i] != "")
                     {
-                        singular = true;
+                        hasValues = true;
                     }
                     else
                     {
-                        singular = false;
+                        hasValues = false;
                     }
                 }
 
-                // An empty or one-line file leaves shuzu at 0, so the defaults are written.
-                if (singular)
+                // An empty or one-line file leaves tokenCount at 0, so the defaults are written.
+                if (hasValues)
                 {
-                    最小值 = int.Parse(splitCycle[1]);
-                    最大值 = int.Parse(splitCycle[3]);
-                    多选数 = int.Parse(splitCycle[5]);
-                    单选判断 = bool.Parse(splitCycle[7]);
-                    多选判断 = bool.Parse(splitCycle[9]);
-                    人名文件判断 = bool.Parse(splitCycle[11]);
-                    文件地址 = splitCycle[13];
-                    人名选项判断 = bool.Parse(splitCycle[15]);
+                    最小值 = int.Parse(tokens[1]);
+                    最大值 = int.Parse(tokens[3]);
+                    多选数 = int.Parse(tokens[5]);
+                    单选判断 = bool.Parse(tokens[7]);
+                    多选判断 = bool.Parse(tokens[9]);
+                    人名文件判断 = bool.Parse(tokens[11]);
+                    文件地址 = tokens[13];
+                    人名选项判断 = bool.Parse(tokens[15]);
                 }
                 else
                 {
@@ -96,7 +96,7 @@ public class RollCallConfig
 
     public static void 创建文件()
     {
-        string WordTips = "温馨提示 本程序时尚代码不推荐乱改配置文件,\n" +
+        string defaultText = "温馨提示 本程序时尚代码不推荐乱改配置文件,\n" +
                 "最小值 1,\n" +
                 "最大值 1,\n" +
                 "多选数 1,\n" +
@@ -106,7 +106,7 @@ public class RollCallConfig
                 "文件地址 false,\n" +
                 "人名选项判断 false,\n";
         StreamWriter file = new StreamWriter("xxx.txt", false, Encoding.UTF8);
-        file.Write(WordTips);
+        file.Write(defaultText);
         file.Close();//最后写完了一定要close，不然无法写入
     }
 }
